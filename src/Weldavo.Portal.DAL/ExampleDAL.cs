@@ -11,8 +11,7 @@ namespace Weldavo.Portal.DAL
         {
             using (WeldavoEntities entity = new WeldavoEntities())
             {
-                var tempdata = entity.Example.Where(x => x.Workers >= workers);
-                return tempdata.ToList();
+                return entity.Example.Where(x => x.Workers >= workers).ToList();
             }
         }
     }
