@@ -27,12 +27,12 @@ namespace Weldavo.Portal.DALFactory
             //构建以类名为键值缓存数据库访问类
             if (dals.ContainsKey(typeName) == false)
             {
-                object type = assembly.CreateInstance(typeName);
-                if (type == null)
+                object instance = assembly.CreateInstance(typeName);
+                if (instance == null)
                 {
                     throw new Exception("未能创建此对象");
                 }
-                dals[typeName] = type;
+                dals[typeName] = instance;
             }
 		    return dals[typeName];
 		}
